@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class AnMarketLinkButton : AnTextureControl {
+
+	public GameObject Target;
+	public string Message;
+
+	public string URLApple;
+	public string URLGoogle;
+	public string URLAmazon;
+	public string URLSamsung;
+	public string URLMac;
+	public string URLWin;
+
+	protected bool clicked = false;
+
+	public virtual void Click()
+	{
+	}
+
+	protected virtual void Update() {
+		// Return is read with GetKey, so Click repeats on every frame it is held.
+		if( clicked || ( enabled && Input.GetKey( KeyCode.Return ) ) ) {
+			Click();
+			clicked = false;
+		}		
+	}
+}
