@@ -64,9 +64,58 @@ public partial class AnButton : AnTextureControl
 
 
 
+	/// <summary>
+	/// Performs Action with the parameter for the running platform, read now, since the game
+	/// controller's Start may set ActionParameter.
+	/// </summary>
 	public virtual void Click()
 	{
-		
+		string platformParameter = null;
+		if( Application.platform == RuntimePlatform.IPhonePlayer )
+			platformParameter = ActionParameterIOS;
+		else if( Application.platform == RuntimePlatform.Android )
+			platformParameter = ActionParameterANDROID;
+		else if( Application.platform == RuntimePlatform.WindowsPlayer ||
+		   Application.platform == RuntimePlatform.WindowsWebPlayer ||
+		   Application.platform == RuntimePlatform.OSXPlayer ||
+		   Application.platform == RuntimePlatform.OSXWebPlayer )
+			platformParameter = ActionParameterSTANDALONE;
+		actionParameter = string.IsNullOrEmpty( platformParameter ) ? ActionParameter : platformParameter;
+
+		AnMenuController menuController = RootMenu == null ? null : RootMenu.GetComponent<AnMenuController>();
+		switch( Action )
+		{
+			case eAnButtonAction.LOAD_MENU:
+				if( MenuEffect == eMenuEffect.NONE )
+					menuController.LoadMenu( actionParameter );
+				else
+					menuController.LoadMenu( actionParameter, MenuEffect );
+				break;
+			case eAnButtonAction.ADD_MENU:
+				menuController.AddMenu( actionParameter );
+				break;
+			case eAnButtonAction.REMOVE_MENU:
+				menuController.RemoveMenu( actionParameter );
+				break;
+			case eAnButtonAction.SHOW_MENU:
+				menuController.SetMenuVisible( actionParameter, true );
+				break;
+			case eAnButtonAction.HIDE_MENU:
+				menuController.SetMenuVisible( actionParameter, false );
+				break;
+			case eAnButtonAction.CLICKED:
+				Target.SendMessage( Message, actionParameter );
+				break;
+			case eAnButtonAction.PAUSE:
+				Master.Paused = true;
+				break;
+			case eAnButtonAction.PLAYSOUND:
+				playSound( actionParameter );
+				break;
+			case eAnButtonAction.SHOWURL:
+				Application.OpenURL( actionParameter );
+				break;
+		}
 	}
 
 	protected virtual void Update()

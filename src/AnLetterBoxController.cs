@@ -18,9 +18,9 @@ public class AnLetterBoxController : MonoBehaviour {
 		
 		for( int n = 0; n < letterBoxes.Length; n++ ) {
 			if( n >= letters.Length || letterBoxes[n].AllowedChars.IndexOf( letters[n] ) == -1 )
-				letterBoxes[n].SetLetter("A" );
+				letterBoxes[n].Text = "A";
 			else
-				letterBoxes[n].SetLetter( letters[n].ToString() );
+				letterBoxes[n].Text = letters[n].ToString();
 				
 		}
 	}

@@ -14,8 +14,17 @@ public class AnMarketLinkButton : AnTextureControl {
 
 	protected bool clicked = false;
 
+	/// <summary>
+	/// Opens the URL of Master.Market; the URL fields follow the order of eMarket.
+	/// </summary>
 	public virtual void Click()
 	{
+		Application.OpenURL( new[] { URLApple, URLGoogle, URLAmazon, URLSamsung, URLMac, URLWin }[ (int)Master.Market ] );
+	}
+
+	void OnMouseDown()
+	{
+		clicked = true;
 	}
 
 	protected virtual void Update() {

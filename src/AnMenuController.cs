@@ -206,6 +206,11 @@ public class AnMenuController : MonoBehaviour {
 		if( newButtonIndex < 0 )
 			newButtonIndex = GetComponentsInChildren<AnControl>( false ).Length - 1;
 		
+		// SetFocus steps forward past disabled controls, so step back past them here.
+		AnControl[] controls = GetComponentsInChildren<AnControl>( false ).OrderBy( control => control.TabOrder ).ToArray();
+		while( newButtonIndex >= 0 && ! controls[ newButtonIndex ].enabled && controls[ newButtonIndex ] != CurrentControl )
+			newButtonIndex = ( newButtonIndex == 0 ? controls.Length : newButtonIndex ) - 1;
+		
 		SetFocus( newButtonIndex );
 	}
 	
@@ -222,6 +227,7 @@ public class AnMenuController : MonoBehaviour {
 			
 			effectX = -1;
 			timeLeft = 15;
+			effectTimeLeft = .5f;
 			menuEffect = Effect;
 			
 			// The menu being left goes onto the back history.
@@ -229,7 +235,6 @@ public class AnMenuController : MonoBehaviour {
 			
 			if( Effect == eMenuEffect.FADE )
 			{
-				effectTimeLeft = .5f;
 				nextMenu = Menu;
 				menuEffectTarget = null;
 			}
@@ -240,7 +245,7 @@ public class AnMenuController : MonoBehaviour {
 				if( oldMenu != null )
 				{
 					menuEffectTarget = oldMenu.gameObject;
-
+					playingEffect = true;
 				}
 			LoadMenu( Menu );
 				}
@@ -249,7 +254,7 @@ public class AnMenuController : MonoBehaviour {
 				if( oldMenu != null )
 				{
 					menuEffectTarget = oldMenu.gameObject;
-					Bounds parentBounds = menuEffectTarget.GetComponentInChildren<UITexture>().localBounds;
+					Bounds parentBounds = menuEffectTarget.GetComponentsInChildren<UITexture>( true )[ 0 ].localBounds;
 					Vector3 newPosition = menuEffectTarget.transform.position;
 					// The old menu is moved left by half the width of its texture bounds before
 					// the switch.

@@ -125,6 +125,9 @@ public partial class AnMenuControllerGame_f18 : AnMenuController {
 		{
 	  		case "campaignMenu":
 				int filtervalue;
+				// Hidden filters can't be found again by name, so each is kept once found.
+				Dictionary<string, GameObject> filters = new Dictionary<string, GameObject>();
+				System.Func<string, GameObject> filter = name => filters.ContainsKey( name ) ? filters[ name ] : filters[ name ] = GameObject.Find( name );
 				// Above level 4 all five campaign filters show, otherwise they are hidden before
 				// the unlocked ones are shown again.
 				if ( Master.LevelReached > 4 )
@@ -132,10 +135,10 @@ public partial class AnMenuControllerGame_f18 : AnMenuController {
 						GameObject.Find("filter_mission_" + i).SetActive(true);
 				else
 					for ( int i = 1; i < 6; ++i )
-						GameObject.Find("filter_mission_" + i).SetActive(false);
+						filter("filter_mission_" + i).SetActive(false);
 				for ( int i = 1; i < Master.LevelReached + 1; ++i )
 					if ( campaignFilterBtn.TryGetValue("mission" + i + "click", out filtervalue) && filtervalue > 0 )
-						GameObject.Find("filter_mission_" + filtervalue).SetActive(true);
+						filter("filter_mission_" + filtervalue).SetActive(true);
 		  		break;
 
             case "scenarioMenu":

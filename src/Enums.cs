@@ -1,51 +1,30 @@
-/// <summary>
-/// NONE is 0, so unassigned fields of these enums read as NONE.
-/// </summary>
-public enum eAnButtonAction
-{
-    NONE,
-    MENU,
-    LAUNCH,
-    NAVIGATE,
-    MENUFADEOUT,
-    CUSTOM,
-    MENUPREVIOUS,
-    QUIT
-}
-
-public enum eAnButtonNetwork
-{
-    NONE,
-    ALLOWREMOTING
-}
-
 public enum eAnControlAlign
 {
-    NONE,
+    NO_ALIGN,
     LEFT,
     RIGHT
 }
 
 public enum eAnControlScaleType
 {
-    NONE,
+    REGULAR,
     SCALEBYWIDTH,
     SCALEBYHEIGHT
 }
 
 public enum eAnControlVAlign
 {
-    NONE,
+    NO_ALIGN,
     TOP,
     BOTTOM
 }
 
 /// <summary>
-/// An unassigned field of this enum reads as the first member, MENU.
+/// An unassigned field of this enum reads as the first member, STATE_MENU.
 /// </summary>
 public enum eGameState
 {
-    MENU,
+    STATE_MENU,
     PLAYING,
     WIN,
     GAMEOVER,
@@ -63,7 +42,7 @@ public enum eGearState
 public enum eMarket
 {
     APPLE,
-    GOOGLE,
+    GOOGLE_PLAY,
     AMAZON,
     SAMSUNG,
     MAC,
@@ -73,6 +52,13 @@ public enum eMarket
 public enum eMenuEffect
 {
     NONE,
-    SLIDELEFT,
-    SLIDERIGHT
+    LEFT_MOVE,
+    SLIDERIGHT,
+    FADE
+}
+
+public enum XPeria
+{
+    NONE,
+    PLAY
 }

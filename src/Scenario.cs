@@ -1,0 +1,6 @@
+/// <summary>
+/// The scenario being played.
+/// </summary>
+public class Scenario
+{
+}

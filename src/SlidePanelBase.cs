@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// A panel that a control can slide.
+/// </summary>
+public class SlidePanelBase : MonoBehaviour
+{
+}
