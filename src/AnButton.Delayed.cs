@@ -15,9 +15,9 @@ public partial class AnButton
 	}
 
 	/// <summary>
-	/// Plays the AudioSource of the object of that name, where there is one.
+	/// Plays the AudioSource of the object of that name, where there is one; music too.
 	/// </summary>
-	protected void playSound( string Name )
+	public static void playSound( string Name )
 	{
 		GameObject sound = GameObject.Find( Name );
 		if( sound != null )

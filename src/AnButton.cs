@@ -82,7 +82,8 @@ public partial class AnButton : AnTextureControl
 			platformParameter = ActionParameterSTANDALONE;
 		actionParameter = string.IsNullOrEmpty( platformParameter ) ? ActionParameter : platformParameter;
 
-		AnMenuController menuController = RootMenu == null ? null : RootMenu.GetComponent<AnMenuController>();
+		GameObject rootMenu = RootMenu;
+		AnMenuController menuController = rootMenu == null ? null : rootMenu.GetComponent<AnMenuController>();
 		switch( Action )
 		{
 			case eAnButtonAction.LOAD_MENU:

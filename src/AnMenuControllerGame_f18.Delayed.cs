@@ -27,9 +27,7 @@ public partial class AnMenuControllerGame_f18
 
 	void playMusic( string Name )
 	{
-		GameObject music = GameObject.Find( Name );
-		if( music != null )
-			music.GetComponent<AudioSource>().Play();
+		AnButton.playSound( Name );
 	}
 
 	/// <summary>

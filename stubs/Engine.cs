@@ -52,12 +52,17 @@ namespace UnityEngine
 				if( component != null )
 					component.gameObject.components.Remove( component );
 				else
-					foreach( GameObject gameObject in ( (GameObject)obj ).Tree().ToList() )
+				{
+					Transform transform = ( (GameObject)obj ).transform;
+					if( transform.parent != null )
+						transform.parent.children.Remove( transform );
+					foreach( GameObject gameObject in transform.gameObject.Tree().ToList() )
 					{
 						gameObject.destroyed = true;
 						objects.Remove( gameObject );
 						gameObject.components.ForEach( c => c.destroyed = true );
 					}
+				}
 				obj.destroyed = true;
 			}
 			destroyQueue.Clear();
