@@ -116,7 +116,7 @@ public static class MenuScene
 		// The literal id "null" is a buy placeholder.
 		AircraftBox( menus[ "selectAircraftMenu" ], "null", 9 );
 
-		// Last, as the focus follows the order of the objects and of TabOrder alike.
+		// Last, so that the order of the objects matches TabOrder.
 		foreach( string name in Menus )
 			if( name != "inicioMenu" )
 				Button( menus[ name ], "back", 100, eAnButtonAction.REMOVE_MENU, null, name );

@@ -136,7 +136,7 @@ public class AnMenuController : MonoBehaviour {
 		int newButtonIndex = 0;
 		// A control that is not found gives FindIndex -1, which becomes index 0 here.
 		if( CurrentControl != null )
-			newButtonIndex = GetComponentsInChildren<AnControl>( false ).ToList().FindIndex( button => button.TabOrder == CurrentControl.TabOrder ) + 1;
+			newButtonIndex = GetComponentsInChildren<AnControl>( false ).OrderBy( control => control.TabOrder ).ToList().FindIndex( button => button.TabOrder == CurrentControl.TabOrder ) + 1;
 		
 		// Wraps to the first control after the last one.
 		if( newButtonIndex >= GetComponentsInChildren<AnControl>( false ).Length )
@@ -158,11 +158,13 @@ public class AnMenuController : MonoBehaviour {
 		if( newButtonIndex < 0 || newButtonIndex >= childrenControls.Length )
 			newButtonIndex = 0;
 		
+		// With no enabled control, the steps go once round and stop where they began.
+		int steps = 0;
 		if( CurrentControl != null )
 		{
 			// Steps forward with wrap-around to the next enabled control, stopping if it comes
 			// back to the current one.
-			while( ! childrenControls[ newButtonIndex ].enabled && CurrentControl != childrenControls[ newButtonIndex ] )
+			while( ! childrenControls[ newButtonIndex ].enabled && CurrentControl != childrenControls[ newButtonIndex ] && steps++ < childrenControls.Length )
 			{
 				if( newButtonIndex == childrenControls.Length - 1 )
 					newButtonIndex = 0;
@@ -177,7 +179,7 @@ public class AnMenuController : MonoBehaviour {
 		}
 		else
 		{
-			while( ! childrenControls[ newButtonIndex ].enabled )
+			while( ! childrenControls[ newButtonIndex ].enabled && steps++ < childrenControls.Length )
 			{
 				if( newButtonIndex == childrenControls.Length - 1 )
 					newButtonIndex = 0;
@@ -198,9 +200,9 @@ public class AnMenuController : MonoBehaviour {
 		int newButtonIndex = 0;
 		
 		if( CurrentControl != null )
-			newButtonIndex = GetComponentsInChildren<AnControl>( false ).ToList().FindIndex( button => button.TabOrder == CurrentControl.TabOrder ) - 1;
+			newButtonIndex = GetComponentsInChildren<AnControl>( false ).OrderBy( control => control.TabOrder ).ToList().FindIndex( button => button.TabOrder == CurrentControl.TabOrder ) - 1;
 		else
-			newButtonIndex = GetComponentsInChildren<AnControl>( false ).ToList().FindIndex( button => button.TabOrder == GetComponentsInChildren<AnControl>( false ).Max( control => control.TabOrder ) );
+			newButtonIndex = GetComponentsInChildren<AnControl>( false ).OrderBy( control => control.TabOrder ).ToList().FindIndex( button => button.TabOrder == GetComponentsInChildren<AnControl>( false ).Max( control => control.TabOrder ) );
 		
 		// Wraps from before the first control to the last one.
 		if( newButtonIndex < 0 )

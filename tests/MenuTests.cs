@@ -55,6 +55,25 @@ public class MenuTests : SceneTest
 		Assert.Same( back, controller.CurrentControl );
 		controller.PreviousButtonFocus();
 		Assert.Same( wasp, controller.CurrentControl );
+
+		// Objects in the order wasp, falcon, back; tab order falcon, wasp, back.
+		controller.SetButtonEnable( 1, true );
+		Find<AnButton>( "falcon" ).TabOrder = 0;
+		controller.NextButtonFocus();
+		Assert.Same( back, controller.CurrentControl );
+		controller.PreviousButtonFocus();
+		controller.PreviousButtonFocus();
+		Assert.Same( Find<AnButton>( "falcon" ), controller.CurrentControl );
+	}
+
+	[Fact]
+	public void LoadingAMenuWithNoEnabledControlReturns()
+	{
+		AnMenuControllerGame_f18 controller = Scene();
+		foreach( AnControl control in controller.GoMenus.Find( menu => menu.name == "loadingMenu" ).GetComponentsInChildren<AnControl>( true ) )
+			control.enabled = false;
+		Assert.True( System.Threading.Tasks.Task.Run( () => controller.LoadMenu( "loadingMenu" ) ).Wait( 5000 ) );
+		Assert.Equal( "loadingMenu", controller.ActiveMenu );
 	}
 
 	[Fact]
