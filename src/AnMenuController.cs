@@ -198,18 +198,18 @@ public class AnMenuController : MonoBehaviour {
 	
 	public void PreviousButtonFocus() {
 		int newButtonIndex = 0;
+		AnControl[] controls = GetComponentsInChildren<AnControl>( false ).OrderBy( control => control.TabOrder ).ToArray();
 		
 		if( CurrentControl != null )
-			newButtonIndex = GetComponentsInChildren<AnControl>( false ).OrderBy( control => control.TabOrder ).ToList().FindIndex( button => button.TabOrder == CurrentControl.TabOrder ) - 1;
+			newButtonIndex = controls.ToList().FindIndex( button => button.TabOrder == CurrentControl.TabOrder ) - 1;
 		else
-			newButtonIndex = GetComponentsInChildren<AnControl>( false ).OrderBy( control => control.TabOrder ).ToList().FindIndex( button => button.TabOrder == GetComponentsInChildren<AnControl>( false ).Max( control => control.TabOrder ) );
+			newButtonIndex = controls.ToList().FindIndex( button => button.TabOrder == GetComponentsInChildren<AnControl>( false ).Max( control => control.TabOrder ) );
 		
 		// Wraps from before the first control to the last one.
 		if( newButtonIndex < 0 )
 			newButtonIndex = GetComponentsInChildren<AnControl>( false ).Length - 1;
 		
 		// SetFocus steps forward past disabled controls, so step back past them here.
-		AnControl[] controls = GetComponentsInChildren<AnControl>( false ).OrderBy( control => control.TabOrder ).ToArray();
 		while( newButtonIndex >= 0 && ! controls[ newButtonIndex ].enabled && controls[ newButtonIndex ] != CurrentControl )
 			newButtonIndex = ( newButtonIndex == 0 ? controls.Length : newButtonIndex ) - 1;
 		
