@@ -1,10 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using Hashtable = System.Collections.Generic.Dictionary<string, string>;
-using HighScoreArray = System.Collections.Generic.List<System.Collections.Generic.Dictionary<string, string>>;
-using HighScoreBoard = System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<System.Collections.Generic.Dictionary<string, string>>>;
-using Action = System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<string, string>>;
 using UnityEngine;
 
 /// <summary>

@@ -1,9 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using Hashtable = System.Collections.Generic.Dictionary<string, string>;
-using HighScoreArray = System.Collections.Generic.List<System.Collections.Generic.Dictionary<string, string>>;
-using HighScoreBoard = System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<System.Collections.Generic.Dictionary<string, string>>>;
-using Action = System.Collections.Generic.Dictionary<string, System.Collections.Generic.Dictionary<string, string>>;
 using UnityEngine;
 
 public partial class AnMenuControllerGame_f18 : AnMenuController {
