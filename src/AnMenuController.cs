@@ -111,7 +111,6 @@ public class AnMenuController : MonoBehaviour {
 						foreach( AnControl control in GetComponentsInChildren<AnControl>() ) 
 							control.GetComponent<AnAlphaController>().SetAlpha( 1 );
 					
-					playingEffect = false;
 					EnableMenu( ActiveMenu, true );					
 				}
 			}
@@ -242,7 +241,7 @@ public class AnMenuController : MonoBehaviour {
 				GameObject oldMenu = GoMenus.Find( menu => menu.name == ActiveMenu );
 				if( oldMenu != null )
 				{
-					menuEffectTarget = oldMenu.gameObject;
+					menuEffectTarget = oldMenu;
 					playingEffect = true;
 				}
 			LoadMenu( Menu );
@@ -251,7 +250,7 @@ public class AnMenuController : MonoBehaviour {
 				GameObject oldMenu = GoMenus.Find( menu => menu.name == ActiveMenu );
 				if( oldMenu != null )
 				{
-					menuEffectTarget = oldMenu.gameObject;
+					menuEffectTarget = oldMenu;
 					Bounds parentBounds = menuEffectTarget.GetComponentsInChildren<UITexture>( true )[ 0 ].localBounds;
 					Vector3 newPosition = menuEffectTarget.transform.position;
 					// The old menu is moved left by half the width of its texture bounds before
@@ -303,10 +302,10 @@ public class AnMenuController : MonoBehaviour {
 			// covers that case. For example "optionsMenu" becomes the label "OPTIONS".
 			try
 			{
-				if(GameObject.Find("UniversalBackButtonBehavior").gameObject.activeSelf == true)
+				if(GameObject.Find("UniversalBackButtonBehavior").activeSelf)
 				{
-					UILabel daLabel = GameObject.Find("UniversalBackButtonBehavior").GetComponentInChildren<UILabel>();
-					if(daLabel!=null) daLabel.Text = Menu.Replace("Menu", "").ToUpper();
+					UILabel label = GameObject.Find("UniversalBackButtonBehavior").GetComponentInChildren<UILabel>();
+					if(label!=null) label.Text = Menu.Replace("Menu", "").ToUpper();
 				}
 			}
 			catch
