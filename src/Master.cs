@@ -24,7 +24,7 @@ public class Master
     public static string MenuScene = "S12_5_Airnavyfighter_Menu";
     public static string MenuInGameResourceName = "PausedInGame_AirnavyFighter";
 
-    // Androoid 
+    // Android 
     public static string AdSiteID = "YOUR_AD_UNIT_ID";
     public static string AdInterstitialSiteID = "YOUR_INTERSTITIAL_AD_UNIT_ID";
 
@@ -326,7 +326,7 @@ public class Master
             }
             else
             { 
-                soundOn = true;;
+                soundOn = true;
                 AudioListener.volume = 1;
             }
 
@@ -422,24 +422,13 @@ public class Master
         Master.LevelReached = Level;
         Debug.Log("UnlockLevel reached:" + Level);
 
-        int i = 0;
-
         foreach (AircraftItem item in Master.AircraftsAvailable) { 
             if (!item.IsAvailable())
             {
-                item.Id = item.Id ;
                 // The key is the bare aircraft id with no "Master." prefix, so ResetPrefs leaves
                 // these keys in place.
                 PlayerPrefsX.SetBool(item.Id, false);  
             }            
-            else
-            {
-                if(i == 1)
-                {
-                    item.Id = item.Id;
-                }
-            }
-            i++;
         }
     }
 }
