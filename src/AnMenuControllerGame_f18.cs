@@ -97,7 +97,7 @@ public partial class AnMenuControllerGame_f18 : AnMenuController {
         // value set in the inspector.
         if (gameModeId == CommonGameModes.SP_TUTORIAL_WASP || gameModeId == CommonGameModes.SP_TUTORIAL_FALCON)
         {
-			newTutorialButton.GetComponent<AnButton>(). ActionParameter = CommonMissions.TUTORIAL.mission;
+			newTutorialButton.GetComponent<AnButton>().ActionParameter = CommonMissions.TUTORIAL.mission;
         }
         if (gameModeId == CommonGameModes.SP_CAMPAIGN_WASP)
         {
@@ -151,8 +151,8 @@ public partial class AnMenuControllerGame_f18 : AnMenuController {
             
 	  		case "gamemodeMenu":
                 // Game mode 1 opens at level 2 and game mode 3 at level 8.
-                GameObject.Find("gamemode1button").SetActive((Master.LevelReached >= 2));
-                GameObject.Find("gamemode3button").SetActive((Master.LevelReached >= 8));
+                GameObject.Find("gamemode1button").SetActive(Master.LevelReached >= 2);
+                GameObject.Find("gamemode3button").SetActive(Master.LevelReached >= 8);
                 //Filters only in campaign default scenario is the first one.
                 if( PlayerPrefsX.GetString( "Master.Scenario" ) == "campaign" ) {
 					if( Master.LevelReached > 4  )
