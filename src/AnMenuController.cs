@@ -129,12 +129,13 @@ public class AnMenuController : MonoBehaviour {
 	
 	public void NextButtonFocus() {
 		int newButtonIndex = 0;
+		AnControl[] controls = GetComponentsInChildren<AnControl>( false ).OrderBy( control => control.TabOrder ).ToArray();
 		// A control that is not found gives FindIndex -1, which becomes index 0 here.
 		if( CurrentControl != null )
-			newButtonIndex = GetComponentsInChildren<AnControl>( false ).OrderBy( control => control.TabOrder ).ToList().FindIndex( button => button.TabOrder == CurrentControl.TabOrder ) + 1;
+			newButtonIndex = controls.ToList().FindIndex( button => button.TabOrder == CurrentControl.TabOrder ) + 1;
 		
 		// Wraps to the first control after the last one.
-		if( newButtonIndex >= GetComponentsInChildren<AnControl>( false ).Length )
+		if( newButtonIndex >= controls.Length )
 			newButtonIndex = 0;
 		
 		SetFocus( newButtonIndex );
@@ -198,11 +199,11 @@ public class AnMenuController : MonoBehaviour {
 		if( CurrentControl != null )
 			newButtonIndex = controls.ToList().FindIndex( button => button.TabOrder == CurrentControl.TabOrder ) - 1;
 		else
-			newButtonIndex = controls.ToList().FindIndex( button => button.TabOrder == GetComponentsInChildren<AnControl>( false ).Max( control => control.TabOrder ) );
+			newButtonIndex = controls.ToList().FindIndex( button => button.TabOrder == controls.Max( control => control.TabOrder ) );
 		
 		// Wraps from before the first control to the last one.
 		if( newButtonIndex < 0 )
-			newButtonIndex = GetComponentsInChildren<AnControl>( false ).Length - 1;
+			newButtonIndex = controls.Length - 1;
 		
 		// SetFocus steps forward past disabled controls, so step back past them here.
 		while( newButtonIndex >= 0 && ! controls[ newButtonIndex ].enabled && controls[ newButtonIndex ] != CurrentControl )
